@@ -54,7 +54,7 @@ namespace IO_Demo
                 //往上述变量中添加数据
                 if (rdobtn_RS.Checked)
                 {
-                    comm_cofig.serial.portName = "COM4";
+                    comm_cofig.serial.portName = Environment.GetEnvironmentVariable("IO_DEMO_COM") ?? "COM4";
                     comm_cofig.serial.baudrate = 115200;
                     comm_cofig.serial.dataBits = 8;
                     comm_cofig.serial.parity = 0;
@@ -64,7 +64,7 @@ namespace IO_Demo
                 }
                 else if (rdobtn_ETH.Checked)
                 {
-                    comm_cofig.enet.ip = "192.168.0.8";
+                    comm_cofig.enet.ip = Environment.GetEnvironmentVariable("IO_DEMO_IP") ?? "192.168.0.8";
                     comm_cofig.enet.port = 502;
                     comm_cofig.type = 2;
                 }
