@@ -28,6 +28,7 @@ namespace IO_Demo.Tests
         {
             Environment.SetEnvironmentVariable("IO_DEMO_IP", "127.0.0.1");
             Environment.SetEnvironmentVariable("IO_DEMO_COM", "/tmp/COM4");
+            File.Delete("/tmp/COM4.plc");
             socat = Run("socat", "pty,raw,echo=0,link=/tmp/COM4 pty,raw,echo=0,link=/tmp/COM4.plc");
             Assert.True(Until(() => File.Exists("/tmp/COM4.plc")));
             Start();
@@ -36,7 +37,7 @@ namespace IO_Demo.Tests
         public void Start()
         {
             plc = Run(Path.Combine(Root, "stubs", "plc"), "127.0.0.1 502 /tmp/COM4.plc");
-            Assert.True(Until(Listening));
+            Assert.True(Until(Listening), plc.HasExited ? plc.StandardError.ReadToEnd() : "127.0.0.1:502 refuses connections");
             Assert.False(plc.HasExited);
         }
 
@@ -110,6 +111,7 @@ namespace IO_Demo.Tests
             start.UseShellExecute = false;
             start.RedirectStandardInput = true;
             start.RedirectStandardOutput = true;
+            start.RedirectStandardError = true;
             return Process.Start(start);
         }
 
