@@ -25,6 +25,7 @@ public class MS_MB_API
         public byte limit_negative; // 0-负限位无效·1-负限位有效
         public byte home_switch;    // 0-原点信号无效·1-原点信号有效
         public byte cmd_done;   // 0-位移命令发送完成·1-运动没完成
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 9)]
         public byte[] reserve;
         public int position;	// 当前位置 单位:pulse
         public int velocity;	// 实际速度 单位:pulse/s

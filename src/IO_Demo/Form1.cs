@@ -35,11 +35,13 @@ namespace IO_Demo
             //是否已连接
             if (s_link == 1)
             {
+                // thread1 only exists after a successful connect, hence the s_link check. It is
+                // stopped before the link that it reads is closed.
+                thread1.Abort();            //关闭线程
+                thread1.Join();
+
                 //关闭通信
                 MS_MB_API.MS_CloseComm(c_id);
-
-                // thread1 only exists after a successful connect, hence the s_link check.
-                thread1.Abort();            //关闭线程
             }
         }
 
@@ -83,8 +85,11 @@ namespace IO_Demo
                     thread1.Start();
 
                     // Outputs are read once on connect so the lamps match the device before any
-                    // click toggles them by colour.
-                    int iSelect = ushort.Parse(txb_SelectOut.Text) * 16;
+                    // click toggles them by colour. Text that is not a number skips the read.
+                    ushort uSelectOut;
+                    if (!ushort.TryParse(txb_SelectOut.Text, out uSelectOut))
+                        return;
+                    int iSelect = uSelectOut * 16;
                     //读Y区
                     MS_MB_API.MS_ReadBits_Y(c_id, (ushort)iSelect, 16, ref Ybits[0]);
                     RefreshYPtbs();
@@ -98,10 +103,11 @@ namespace IO_Demo
             //已连接时，点击断开
             else
             {
+                thread1.Abort();
+                thread1.Join();
                 MS_MB_API.MS_CloseComm(c_id);
                 btn_connect.Text = "连接";
                 s_link = 0;
-                thread1.Abort();
             }
         }
 
@@ -113,7 +119,7 @@ namespace IO_Demo
                 ushort uSelectIn;
                 // Text that is not a number skips this read; the lamps keep their last colours
                 // until the text parses.
-                if (!ushort.TryParse(txb_SelectIn.Text, out uSelectIn))
+                if (!ushort.TryParse((string)Invoke(new Func<string>(() => txb_SelectIn.Text)), out uSelectIn))
                     continue;
                 // Each module owns a block of 16 bits, so module n starts at n*16 (module 2 → 32).
                 // The int result is cast to ushort below and wraps above 65535: module 4096 →
@@ -122,7 +128,7 @@ namespace IO_Demo
                 MS_MB_API.MS_ReadBits_X(c_id, (ushort)iSelect, 16, ref Xbits[0]);
 
                 //显示X区状态
-                RefreshXPtbs();
+                Invoke(new MethodInvoker(RefreshXPtbs));
             }
         }
 
@@ -196,9 +202,12 @@ namespace IO_Demo
             byte[] bValues = new byte[1];
 
             int iRet;
-            // Address is module*16 plus the bit index, e.g. module 1, Y3 → 19. ushort.Parse throws
-            // on non-numeric text.
-            int iAddr = ushort.Parse(txb_SelectOut.Text) * 16 + Ybit;
+            // Address is module*16 plus the bit index, e.g. module 1, Y3 → 19. Text that is not a
+            // number changes nothing.
+            ushort uSelectOut;
+            if (!ushort.TryParse(txb_SelectOut.Text, out uSelectOut))
+                return;
+            int iAddr = uSelectOut * 16 + Ybit;
             // The lamp colour is the only record of the output's state here. Red means off, so the
             // click writes 1. The colour changes only when the write returns 0, so a failed write
             // leaves the lamp as it was.
@@ -302,7 +311,11 @@ namespace IO_Demo
         //PLC写多位数据
         private void btn_OnAll_Click(object sender, EventArgs e)
         {
-            int iAddr = ushort.Parse(txb_SelectOut.Text) * 16;
+            // Before connecting, or with text that is not a number, nothing is written or redrawn.
+            ushort uSelectOut;
+            if (s_link == 0 || !ushort.TryParse(txb_SelectOut.Text, out uSelectOut))
+                return;
+            int iAddr = uSelectOut * 16;
             byte[] sVal = new byte[16];
             for (int i = 0; i < 16; i++)
             {
@@ -319,7 +332,11 @@ namespace IO_Demo
         //PLC写多位数据
         private void btn_OffAll_Click(object sender, EventArgs e)
         {
-            int iAddr = ushort.Parse(txb_SelectOut.Text) * 16;
+            // Before connecting, or with text that is not a number, nothing is written or redrawn.
+            ushort uSelectOut;
+            if (s_link == 0 || !ushort.TryParse(txb_SelectOut.Text, out uSelectOut))
+                return;
+            int iAddr = uSelectOut * 16;
             byte[] sVal = new byte[16];
             for (int i = 0; i < 16; i++)
             {
@@ -334,8 +351,8 @@ namespace IO_Demo
         private void txb_SelectOut_TextChanged(object sender, EventArgs e)
         {
             ushort uSelectOut;
-            // Text that is not a number leaves the output lamps unchanged.
-            if (!ushort.TryParse(txb_SelectOut.Text, out uSelectOut))
+            // Before connecting, or with text that is not a number, the output lamps stay unchanged.
+            if (s_link == 0 || !ushort.TryParse(txb_SelectOut.Text, out uSelectOut))
                 return;
             int iAddr = uSelectOut * 16;
             //读Y区

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -103,11 +104,14 @@ namespace IO_Demo.Tests
             plc.SetInput(32 + 8, 1);
             using (Window w = new Window())
             {
+                bool offUiThread = false;
+                w.Do(() => w.Get<PictureBox>("X1").BackColorChanged += (s, e) => offUiThread |= w.Form.InvokeRequired);
                 w.Connect("rdobtn_ETH");
                 w.Type("txb_SelectIn", "2");
                 Assert.True(Plc.Until(() => w.Lamps('X').SequenceEqual(Bits(1, 8))));
                 plc.SetInput(32 + 1, 0);
                 Assert.True(Plc.Until(() => w.Lamps('X').SequenceEqual(Bits(8))));
+                Assert.False(offUiThread);
             }
         }
 
@@ -225,7 +229,9 @@ namespace IO_Demo.Tests
             plc.SetInput(64 + 4, 1);
             using (Window w = new Window())
             {
+                w.Type("txb_SelectOut", "4a");
                 w.Connect("rdobtn_ETH");
+                Assert.Equal(Bits(), w.Lamps('Y'));
                 w.Type("txb_SelectIn", "4");
                 w.Type("txb_SelectOut", "4");
                 Assert.True(Plc.Until(() => w.Lamps('X').SequenceEqual(Bits(4))));
@@ -234,10 +240,28 @@ namespace IO_Demo.Tests
                 Thread.Sleep(200);
                 plc.SetInput(64 + 4, 0);
                 plc.SetOutputs(64, Bits(5));
+                w.ClickLamp("Y0");
+                w.Click("btn_OnAll");
+                w.Click("btn_OffAll");
                 Thread.Sleep(500);
                 Assert.Equal(Bits(4), w.Lamps('X'));
                 Assert.Equal(Bits(4), w.Lamps('Y'));
+                Assert.Equal(Bits(5), plc.Outputs(64));
             }
+        }
+
+        /// <summary>MS_MotionGetAxisInfo's struct: the nine reserve bytes lie inline, before position.</summary>
+        [Fact]
+        public void AxisInfo_MarshalsReserveInline()
+        {
+            MS_MB_API.MS_AIXS_INFO info = new MS_MB_API.MS_AIXS_INFO(0);
+            info.reserve[8] = 9;
+            info.position = 7;
+            IntPtr native = Marshal.AllocHGlobal(Marshal.SizeOf(info));
+            Marshal.StructureToPtr(info, native, false);
+            Assert.Equal(9, Marshal.ReadByte(native, 15));
+            Assert.Equal(7, Marshal.ReadInt32(native, 16));
+            Marshal.FreeHGlobal(native);
         }
     }
 }
