@@ -61,20 +61,19 @@ namespace IO_Demo
                     comm_cofig.serial.dataBits = 8;
                     comm_cofig.serial.parity = 0;
                     comm_cofig.serial.stopBits = 1;
-                    // type 1 selects the serial settings, type 2 the Ethernet ones.
-                    comm_cofig.type = 1;
+                    comm_cofig.type = MS_MB_API.COMM_TYPE_SER;
                 }
                 else if (rdobtn_ETH.Checked)
                 {
                     comm_cofig.enet.ip = Environment.GetEnvironmentVariable("IO_DEMO_IP") ?? "192.168.0.8";
                     comm_cofig.enet.port = 502;
-                    comm_cofig.type = 2;
+                    comm_cofig.type = MS_MB_API.COMM_TYPE_ENET;
                 }
 
                 //开启通信
                 int retValue = MS_MB_API.MS_OpenComm(comm_cofig, ref c_id);
-                // 0 means the link opened; any other code is shown to the user.
-                if (retValue == 0)
+                // Any code but MS_MB_ERR_NONE is shown to the user.
+                if (retValue == MS_MB_API.MS_MB_ERR_NONE)
                 { 
                     //通信设置
                     MS_MB_API.MS_CommSetSlave(c_id, 1);
@@ -209,20 +208,20 @@ namespace IO_Demo
                 return;
             int iAddr = uSelectOut * 16 + Ybit;
             // The lamp colour is the only record of the output's state here. Red means off, so the
-            // click writes 1. The colour changes only when the write returns 0, so a failed write
+            // click writes 1. The colour changes only when the write succeeds, so a failed write
             // leaves the lamp as it was.
             if (pictureBox.BackColor == Color.Red)
             {
                 bValues[0] = 1;
                 iRet = MS_MB_API.MS_WriteBits_Y(c_id, (ushort)iAddr, 1, bValues);
-                if (iRet == 0)
+                if (iRet == MS_MB_API.MS_MB_ERR_NONE)
                     pictureBox.BackColor = Color.Green;
             }
             else
             {
                 bValues[0] = 0;
                 iRet = MS_MB_API.MS_WriteBits_Y(c_id, (ushort)iAddr, 1, bValues);
-                if (iRet == 0)
+                if (iRet == MS_MB_API.MS_MB_ERR_NONE)
                     pictureBox.BackColor = Color.Red;
             }
         }
