@@ -8,7 +8,7 @@ namespace IO_Demo
     public partial class Form1 : Form
     {
         //全局变量
-        Thread thread1;
+        Thread getXStatusThread;
 
         /// <summary>
         /// One byte per bit for the 16 bits of the selected module, filled starting at element 0.
@@ -35,10 +35,10 @@ namespace IO_Demo
             //是否已连接
             if (s_link == 1)
             {
-                // thread1 only exists after a successful connect, hence the s_link check. It is
-                // stopped before the link that it reads is closed.
-                thread1.Abort();            //关闭线程
-                thread1.Join();
+                // getXStatusThread only exists after a successful connect, hence the s_link check.
+                // It is stopped before the link that it reads is closed.
+                getXStatusThread.Abort();            //关闭线程
+                getXStatusThread.Join();
 
                 //关闭通信
                 MS_MB_API.MS_CloseComm(c_id);
@@ -51,27 +51,27 @@ namespace IO_Demo
             if (s_link == 0)
             {
                 //声明变量：Comm_Config，包含ComType、Comm_Config_Serial、Comm_Config_Enet
-                MS_MB_API.Comm_Config comm_cofig = new MS_MB_API.Comm_Config();
+                MS_MB_API.Comm_Config comm_config = new MS_MB_API.Comm_Config();
 
                 //往上述变量中添加数据
                 if (rdobtn_RS.Checked)
                 {
-                    comm_cofig.serial.portName = Environment.GetEnvironmentVariable("IO_DEMO_COM") ?? "COM4";
-                    comm_cofig.serial.baudrate = 115200;
-                    comm_cofig.serial.dataBits = 8;
-                    comm_cofig.serial.parity = 0;
-                    comm_cofig.serial.stopBits = 1;
-                    comm_cofig.type = MS_MB_API.COMM_TYPE_SER;
+                    comm_config.serial.portName = Environment.GetEnvironmentVariable("IO_DEMO_COM") ?? "COM4";
+                    comm_config.serial.baudrate = 115200;
+                    comm_config.serial.dataBits = 8;
+                    comm_config.serial.parity = 0;
+                    comm_config.serial.stopBits = 1;
+                    comm_config.type = MS_MB_API.COMM_TYPE_SER;
                 }
                 else if (rdobtn_ETH.Checked)
                 {
-                    comm_cofig.enet.ip = Environment.GetEnvironmentVariable("IO_DEMO_IP") ?? "192.168.0.8";
-                    comm_cofig.enet.port = 502;
-                    comm_cofig.type = MS_MB_API.COMM_TYPE_ENET;
+                    comm_config.enet.ip = Environment.GetEnvironmentVariable("IO_DEMO_IP") ?? "192.168.0.8";
+                    comm_config.enet.port = 502;
+                    comm_config.type = MS_MB_API.COMM_TYPE_ENET;
                 }
 
                 //开启通信
-                int retValue = MS_MB_API.MS_OpenComm(comm_cofig, ref c_id);
+                int retValue = MS_MB_API.MS_OpenComm(comm_config, ref c_id);
                 // Any code but MS_MB_ERR_NONE is shown to the user.
                 if (retValue == MS_MB_API.MS_MB_ERR_NONE)
                 { 
@@ -80,8 +80,8 @@ namespace IO_Demo
 
                     s_link = 1;
                     btn_connect.Text = "断开连接";
-                    thread1 = new Thread(new ThreadStart(GetXStatus));
-                    thread1.Start();
+                    getXStatusThread = new Thread(new ThreadStart(GetXStatus));
+                    getXStatusThread.Start();
 
                     // Outputs are read once on connect so the lamps match the device before any
                     // click toggles them by colour. Text that is not a number skips the read.
@@ -102,8 +102,8 @@ namespace IO_Demo
             //已连接时，点击断开
             else
             {
-                thread1.Abort();
-                thread1.Join();
+                getXStatusThread.Abort();
+                getXStatusThread.Join();
                 MS_MB_API.MS_CloseComm(c_id);
                 btn_connect.Text = "连接";
                 s_link = 0;

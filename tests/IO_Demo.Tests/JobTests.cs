@@ -33,7 +33,7 @@ namespace IO_Demo.Tests
 
         static Thread Poller(Window w)
         {
-            return (Thread)typeof(Form1).GetField("thread1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w.Form);
+            return (Thread)typeof(Form1).GetField("getXStatusThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w.Form);
         }
 
         static void AssertClosed(Thread poller)
