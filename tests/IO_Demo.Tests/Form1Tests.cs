@@ -11,14 +11,14 @@ using Xunit;
 namespace IO_Demo.Tests
 {
     /// <summary>
-    /// One test for each job of the program, then the error paths that the jobs rest on. Each
+    /// One test for each thing that the window does, then the error paths beneath them. Each
     /// test uses the PLC's bits of its own modules and ends disconnected.
     /// </summary>
-    public class JobTests : IClassFixture<Plc>
+    public class Form1Tests : IClassFixture<Plc>
     {
         readonly Plc plc;
 
-        public JobTests(Plc plc)
+        public Form1Tests(Plc plc)
         {
             this.plc = plc;
         }
